@@ -760,9 +760,9 @@ namespace LCR1100
                 {
                     MainPrefix = t.MainMp; 
                     // FormatValue may change the prefix through ref. The log code reuses
-                    // MainPrefix so the CSV unit matches the label. The shown text is cut to its
-                    // first six characters.
-                    lblMainValue.Text = FormatUnit.FormatValue(MainValue, ref MainPrefix, 3).ToString().Substring(0,6);
+                    // MainPrefix so the CSV unit matches the label. The shown text has four decimals,
+                    // cut to its first six characters.
+                    lblMainValue.Text = FormatUnit.FormatValue(MainValue, ref MainPrefix, 3).ToString("F4").Substring(0,6);
                     lblMainUnit.Text = MainPrefix.ToString() + t.MainUnit; 
                 }
                 
@@ -796,7 +796,7 @@ namespace LCR1100
                     else
                     {      
                         SubPrefix = t.SubMp;
-                        lblSubValue.Text = FormatUnit.FormatValue(SubValue, ref SubPrefix, 3).ToString().Substring(0, 6);
+                        lblSubValue.Text = FormatUnit.FormatValue(SubValue, ref SubPrefix, 3).ToString("F4").Substring(0, 6);
                         lblSubUnit.Text = SubPrefix.ToString() + t.SubUnit;
                     }
                 }
@@ -1035,10 +1035,10 @@ namespace LCR1100
                     System.Threading.Thread.Sleep(500);
                     g_sRange = g_ComPort.GetRang828();
                     System.Threading.Thread.Sleep(200);
-                    // The range reply is used directly as the list index. A non-numeric reply or
-                    // an index outside the list throws, and the empty catch leaves the range label
-                    // unchanged.
-                    ddlRangeSCtn.SelectedIndex = int.Parse(g_sRange);
+                    // The range reply, less the ranges that RANGE_CUT leaves out, is the list
+                    // index. A non-numeric reply or an index outside the list throws, and the
+                    // empty catch leaves the range label unchanged.
+                    ddlRangeSCtn.SelectedIndex = int.Parse(g_sRange) - (Const.RANGE.Length - ddlRangeSCtn.Items.Count);
                 }
                 lblRangeCtnM.Text = ((CheckBox)sender).Checked ? "AUTO [" + g_sRange + "]" : ddlRangeSCtn.Text;
             }
