@@ -156,8 +156,7 @@ namespace LCR1100.Tests
             using (Mainform f = Rig.Start(StandInMeter.PORT))
             {
                 meter.Dispose();
-                Rig.Tick(f);
-                Rig.Tick(f);
+                Assert.Empty(Rig.Answer(() => { Rig.Tick(f); Rig.Tick(f); }));
                 Assert.Equal("Online", Rig.Text(f, "lblSta"));
                 var seen = Rig.Answer(() => Rig.Tick(f));
                 Assert.Equal("Instrument has been disconnected", seen.Single());
