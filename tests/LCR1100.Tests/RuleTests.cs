@@ -78,7 +78,7 @@ namespace LCR1100.Tests
                 f.g_Config.sPath = sOther + ".gone";
                 Rig.Answer(() => Rig.Click(f, "btnReconnect"));
                 Assert.Equal("File Not Founded", Rig.Text(f, "lblFileName"));
-                Assert.Equal(0, Rig.Get<DataGridView>(f, "dataGV").Columns.Count);
+                Assert.Empty(Rig.Get<DataGridView>(f, "dataGV").Columns);
             }
         }
 
