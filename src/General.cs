@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -133,11 +134,19 @@ namespace General
                 }
             }
 
+            // 文件无法读取时返回 null
             public object Load()
             {
                 using (FileStream fs = new FileStream(m_sPath, FileMode.Open, FileAccess.Read))
                 {
-                    return new BinaryFormatter().Deserialize(fs);
+                    try
+                    {
+                        return new BinaryFormatter().Deserialize(fs);
+                    }
+                    catch (SerializationException)
+                    {
+                        return null;
+                    }
                 }
             }
         }

@@ -477,6 +477,7 @@ namespace LCR1100
             catch
             {
                 if (File.Exists(sFullName)) File.Delete(sFullName);
+                g_Config = new Config();
                 ResetConfig();
             }
 

@@ -48,6 +48,17 @@ namespace LCR1100.Tests
         }
 
         [Fact]
+        public void Settings_DamagedFileIsWrittenAfresh()
+        {
+            File.WriteAllText(Rig.ConfigPath, "garbage settings");
+            using (new Mainform())
+            {
+                Config cfg = new ATINI.BinFile(Rig.ConfigPath).Load() as Config;
+                Assert.Equal(Const.CONFIG_VER, cfg.APP_VER);
+            }
+        }
+
+        [Fact]
         public void InitScpi_StatusForEachFault()
         {
             using (StandInMeter meter = new StandInMeter())
