@@ -98,7 +98,7 @@ namespace LCR1100.Tests
 
         public static string Text(Mainform f, string sName)
         {
-            object o = typeof(Mainform).GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+            object o = Get<object>(f, sName);
             return (string)o.GetType().GetProperty("Text").GetValue(o);
         }
 
