@@ -40,6 +40,7 @@ namespace LCR1100
             InputString=StringIn;
 
             EncryptKey = key;
+            OutString = null;
             try
             {
                 DesEncrypt();
@@ -48,6 +49,7 @@ namespace LCR1100
             {
                 return "-1";
             }
+            if (OutString == null) return "-1";
             return OutString.Replace("/", "0x2f");
         }
 
@@ -230,15 +232,17 @@ namespace LCR1100
             byte[] bKeys = null;
             //DES算法要求的第二个参数，即初始化向量
             byte[] bIV = new byte[] { 0xf1, 0x30, 0x2d, 0xfa, 0x17, 0x18, 0x88, 0xa5 };
+            FileStream finFile = null;
+            FileStream foutFile = null;
             try
             {
                 //得到指定的字符串的UTF8编码字节数组
                 bKeys = System.Text.Encoding.UTF8.GetBytes(encryptKey.Substring(0, 8));
                 //创建与输入文件关联的文件流
-                FileStream finFile = new FileStream(inputFilePath,
+                finFile = new FileStream(inputFilePath,
                     FileMode.Open, FileAccess.Read);
                 //创建与加密输出文件关联的文件流，以使向其添加加密后的内容
-                FileStream foutFile = new FileStream(outFilePath,
+                foutFile = new FileStream(outFilePath,
                     FileMode.OpenOrCreate, FileAccess.Write);
                 //将输出文件长度置0
                 foutFile.SetLength(0);
@@ -269,6 +273,15 @@ namespace LCR1100
             catch (Exception e)
             {
                 noteMessage = e.Message.ToString();
+                //出错时也关闭两个文件流
+                if (finFile != null) finFile.Close();
+                try
+                {
+                    if (foutFile != null) foutFile.Close();
+                }
+                catch
+                {
+                }
             }
         }
 
@@ -281,15 +294,17 @@ namespace LCR1100
             byte[] bKeys = null;
             //DES算法要求的第二个参数，即初始化向量
             byte[] bIV = new byte[] { 0xf1, 0x30, 0x2d, 0xfa, 0x17, 0x18, 0x88, 0xa5 };
+            FileStream finFile = null;
+            FileStream foutFile = null;
             try
             {
                 //得到指定的字符串的UTF8编码字节数组
                 bKeys = System.Text.Encoding.UTF8.GetBytes(decryptKey.Substring(0, 8));
                 //创建与输入文件关联的文件流
-                FileStream finFile = new FileStream(inputFilePath,
+                finFile = new FileStream(inputFilePath,
                     FileMode.Open, FileAccess.Read);
                 //创建与解密输出文件关联的文件流，以使向其添加解密后的内容
-                FileStream foutFile = new FileStream(outFilePath,
+                foutFile = new FileStream(outFilePath,
                     FileMode.OpenOrCreate, FileAccess.Write);
                 //将输出文件长度置0
                 foutFile.SetLength(0);
@@ -320,6 +335,19 @@ namespace LCR1100
             catch (Exception e)
             {
                 noteMessage = e.Message.ToString();
+                //出错时也关闭两个文件流, 并删除不完整的解密文件
+                if (finFile != null) finFile.Close();
+                if (foutFile != null)
+                {
+                    try
+                    {
+                        foutFile.Close();
+                    }
+                    catch
+                    {
+                    }
+                    File.Delete(outFilePath);
+                }
             }
         }
         #endregion
@@ -334,8 +362,8 @@ namespace LCR1100
             MD5 md5 = new MD5CryptoServiceProvider();
             byte[] getHash = md5.ComputeHash(
                 System.Text.Encoding.Default.GetBytes(inputString));
-            //转换成字符串
-            outString = System.Text.Encoding.Default.GetString(getHash);
+            //转换成十六进制字符串
+            outString = BitConverter.ToString(getHash).Replace("-", "");
         }
         #endregion   
         

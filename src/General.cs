@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -143,7 +142,7 @@ namespace General
                     {
                         return new BinaryFormatter().Deserialize(fs);
                     }
-                    catch (SerializationException)
+                    catch
                     {
                         return null;
                     }

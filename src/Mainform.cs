@@ -1328,6 +1328,8 @@ namespace LCR1100
                 {
                     g_ComPort.m_port.Close();
                 }
+                timerMeas.Stop();                                           // 停止读值, 重新连接时再开启
+                btnStart.Enabled = false;
 
                 cbiPorts.Text = "";
                 lblFuncS.Text = "---";

@@ -146,6 +146,8 @@ namespace LCR1100.Tests
                 Assert.Contains("disconnect the meter", seen.Single());
                 Assert.False(f.g_ComPort.m_port.IsOpen);
                 Assert.Equal("---", Rig.Text(f, "lblFuncCtnM"));
+                Assert.False(Rig.Get<Timer>(f, "timerMeas").Enabled);
+                Assert.False(Rig.Get<Button>(f, "btnStart").Enabled);
             }
         }
 
@@ -230,6 +232,7 @@ namespace LCR1100.Tests
             string sCipher = CDesEncryptor.Encrypt("LCR-1100 meter", "key");
             Assert.NotEqual("LCR-1100 meter", sCipher);
             Assert.Equal("LCR-1100 meter", CDesEncryptor.Decrypt(sCipher, "key"));
+            Assert.Equal("-1", CDesEncryptor.Encrypt("other", "密钥"));
 
             string sPlain = Rig.TempFile("No.,TIME\n1,t\n"), sEnc = Rig.TempFile(), sDec = Rig.TempFile();
             CDesEncryptor.InputFilePath = sPlain;
@@ -242,6 +245,9 @@ namespace LCR1100.Tests
             CDesEncryptor.FileDesDecrypt();
             Assert.NotEqual(File.ReadAllBytes(sPlain), File.ReadAllBytes(sEnc));
             Assert.Equal("No.,TIME\n1,t\n", File.ReadAllText(sDec));
+            CDesEncryptor.DecryptKey = "87654321";
+            CDesEncryptor.FileDesDecrypt();
+            File.Open(sEnc, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 
             CDesEncryptor.InputString = "abc";
             new CDesEncryptor().MD5Encrypt();

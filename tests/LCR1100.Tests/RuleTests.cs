@@ -56,6 +56,16 @@ namespace LCR1100.Tests
                 Config cfg = new ATINI.BinFile(Rig.ConfigPath).Load() as Config;
                 Assert.Equal(Const.CONFIG_VER, cfg.APP_VER);
             }
+
+            // a real settings file with one byte of a text damaged
+            Rig.SaveConfig("/dev/ttyUSB97");
+            byte[] data = File.ReadAllBytes(Rig.ConfigPath);
+            data[System.Text.Encoding.ASCII.GetString(data).IndexOf("/dev/ttyUSB97")] = 0xFF;
+            File.WriteAllBytes(Rig.ConfigPath, data);
+            using (new Mainform())
+            {
+                Assert.Equal("", ((Config)new ATINI.BinFile(Rig.ConfigPath).Load()).sComPort);
+            }
         }
 
         [Fact]
